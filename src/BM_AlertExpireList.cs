@@ -150,18 +150,20 @@ namespace ZENLEREX.Client.BM
 		{
 			if(bShowDialog)
 			{
-				BM_AlertExpireQc BM_AlertExpireQcForm = new BM_AlertExpireQc() ;
-				BM_AlertExpireQcForm.ShowDialog() ;
-				// A null QueryCondition after the dialog closes means no condition was confirmed,
-				// so the screen returns without querying or changing the title.
-				if(BM_AlertExpireQcForm.QueryCondition != null)
+				using(BM_AlertExpireQc BM_AlertExpireQcForm = new BM_AlertExpireQc())
 				{
-					QueryCondition= BM_AlertExpireQcForm.QueryCondition ;
-                    ZENLEREX.Win.Frm.CommonProcess cp = new ZENLEREX.Win.Frm.CommonProcess();
-                    cp.BrowseRowData(this.TitleBar, "QueryCondition", BM_AlertExpireQcForm.TitleCondition);
-                }
+					BM_AlertExpireQcForm.ShowDialog() ;
+					// A null QueryCondition after the dialog closes means no condition was confirmed,
+					// so the screen returns without querying or changing the title.
+					if(BM_AlertExpireQcForm.QueryCondition != null)
+					{
+						QueryCondition= BM_AlertExpireQcForm.QueryCondition ;
+                        ZENLEREX.Win.Frm.CommonProcess cp = new ZENLEREX.Win.Frm.CommonProcess();
+                        cp.BrowseRowData(this.TitleBar, "QueryCondition", BM_AlertExpireQcForm.TitleCondition);
+                    }
                                                                                               
-				else return ;
+					else return ;
+				}
 			}
 
 			// Refresh reuses the last confirmed condition; if none has been entered yet, nothing

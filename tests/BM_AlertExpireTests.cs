@@ -71,7 +71,9 @@ public class BM_AlertExpireTests
 	public void OkQueriesTheOverdueItemsAndShowsTheCondition()
 	{
 		BM_AlertExpireList list = new BM_AlertExpireList();
-		Assert.IsType<BM_AlertExpireQc>(Modal(list.Show, f => Find<Button>(f, "OkButton").PerformClick()).Single());
+		Form qc = Modal(list.Show, f => Find<Button>(f, "OkButton").PerformClick()).Single();
+		Assert.IsType<BM_AlertExpireQc>(qc);
+		Assert.True(qc.IsDisposed);
 		Assert.Equal(new[] { "投影仪", "笔记本电脑" }, Items(list));
 		Assert.Equal("物品", Find<DataGridView>(list, "gridQuery1").Columns["ItemName"].HeaderText);
 		Assert.StartsWith("当前日期：", (string)Find<DataGridView>(list, "BrowseRowQueryCondition").Rows[0].Cells["QueryCondition"].Value);
@@ -94,7 +96,7 @@ public class BM_AlertExpireTests
 	public void ClosingTheDialogWithoutOkLeavesTheListUnqueried()
 	{
 		BM_AlertExpireList list = new BM_AlertExpireList();
-		Modal(list.Show, f => f.Close());
+		Assert.True(Modal(list.Show, f => f.Close()).Single().IsDisposed);
 		Assert.Null(list.QueryCondition);
 		Assert.Null(Grid(list));
 		list.Close();
