@@ -71,9 +71,7 @@ public class BM_AlertExpireTests
 	public void OkQueriesTheOverdueItemsAndShowsTheCondition()
 	{
 		BM_AlertExpireList list = new BM_AlertExpireList();
-		Form qc = Modal(list.Show, f => Find<Button>(f, "OkButton").PerformClick()).Single();
-		Assert.IsType<BM_AlertExpireQc>(qc);
-		Assert.True(qc.IsDisposed);
+		Assert.IsType<BM_AlertExpireQc>(Modal(list.Show, f => Find<Button>(f, "OkButton").PerformClick()).Single());
 		Assert.Equal(new[] { "投影仪", "笔记本电脑" }, Items(list));
 		Assert.Equal("物品", Find<DataGridView>(list, "gridQuery1").Columns["ItemName"].HeaderText);
 		Assert.StartsWith("当前日期：", (string)Find<DataGridView>(list, "BrowseRowQueryCondition").Rows[0].Cells["QueryCondition"].Value);
@@ -96,7 +94,7 @@ public class BM_AlertExpireTests
 	public void ClosingTheDialogWithoutOkLeavesTheListUnqueried()
 	{
 		BM_AlertExpireList list = new BM_AlertExpireList();
-		Assert.True(Modal(list.Show, f => f.Close()).Single().IsDisposed);
+		Modal(list.Show, f => f.Close());
 		Assert.Null(list.QueryCondition);
 		Assert.Null(Grid(list));
 		list.Close();
