@@ -158,8 +158,7 @@ namespace ZENLEREX.Client.BM
 					if(BM_AlertExpireQcForm.QueryCondition != null)
 					{
 						QueryCondition= BM_AlertExpireQcForm.QueryCondition ;
-                        ZENLEREX.Win.Frm.CommonProcess cp = new ZENLEREX.Win.Frm.CommonProcess();
-                        cp.BrowseRowData(this.TitleBar, "QueryCondition", BM_AlertExpireQcForm.TitleCondition);
+                        new CommonProcess().BrowseRowData(this.TitleBar, "QueryCondition", BM_AlertExpireQcForm.TitleCondition);
                     }
                                                                                               
 					else return ;
