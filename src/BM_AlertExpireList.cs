@@ -160,7 +160,6 @@ namespace ZENLEREX.Client.BM
 						QueryCondition= BM_AlertExpireQcForm.QueryCondition ;
                         new CommonProcess().BrowseRowData(this.TitleBar, "QueryCondition", BM_AlertExpireQcForm.TitleCondition);
                     }
-                                                                                              
 					else return ;
 				}
 			}
